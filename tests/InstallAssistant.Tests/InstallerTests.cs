@@ -1,0 +1,52 @@
+namespace InstallAssistant.Tests;
+
+public class InstallerTests
+{
+    [Fact]
+    public void CopySoftwareOverwritesFilesReplacesFoldersAndKeepsUsers()
+    {
+        var dir = Cli.TempDir();
+        string src = Path.Combine(dir, "src"), tgt = Path.Combine(dir, "tgt");
+        Cli.Write(Path.Combine(src, "app.ini"), "new");
+        File.SetAttributes(Path.Combine(src, "app.ini"), FileAttributes.ReadOnly);
+        Cli.Write(Path.Combine(src, "Bin", "Plugins", "p.dll"), "plugin");
+        Cli.Write(Path.Combine(src, "Users", "default.txt"), "default");
+        Cli.Write(Path.Combine(tgt, "app.ini"), "old");
+        Cli.Write(Path.Combine(tgt, "Bin", "stale.dll"), "stale");
+        Cli.Write(Path.Combine(tgt, "Users", "mine.txt"), "mine");
+
+        Assert.Equal(0, Cli.Run("copySoftware", src, tgt));
+
+        Assert.Equal("new", File.ReadAllText(Path.Combine(tgt, "app.ini")));
+        Assert.False(new FileInfo(Path.Combine(tgt, "app.ini")).IsReadOnly);
+        Assert.False(File.Exists(Path.Combine(tgt, "Bin", "stale.dll")));
+        Assert.Equal("plugin", File.ReadAllText(Path.Combine(tgt, "Bin", "Plugins", "p.dll")));
+        Assert.True(File.Exists(Path.Combine(tgt, "Users", "mine.txt")));
+        Assert.False(File.Exists(Path.Combine(tgt, "Users", "default.txt")));
+
+        var fresh = Path.Combine(dir, "fresh");
+        Assert.Equal(0, Cli.Run("copySoftware", src, fresh));
+        Assert.Equal("default", File.ReadAllText(Path.Combine(fresh, "Users", "default.txt")));
+    }
+
+    [Fact]
+    public void DeleteSoftwareRemovesTreeWithReadOnlyFile()
+    {
+        var tgt = Path.Combine(Cli.TempDir(), "app");
+        var locked = Path.Combine(tgt, "Bin", "locked.dll");
+        Cli.Write(locked, "x");
+        File.SetAttributes(locked, FileAttributes.ReadOnly);
+
+        Assert.Equal(0, Cli.Run("deleteSoftware", tgt));
+
+        Assert.False(Directory.Exists(tgt));
+    }
+
+    [Fact]
+    public void MissingOrUnknownCommandOrTooFewArgumentsExitMinusOne()
+    {
+        Assert.Equal(255, Cli.Run());
+        Assert.Equal(255, Cli.Run("upgradeSoftware", Cli.TempDir()));
+        Assert.Equal(255, Cli.Run("copySoftware", Cli.TempDir()));
+    }
+}
