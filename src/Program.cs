@@ -26,6 +26,7 @@ namespace InstallAssistant
                 {
                     case "copySoftware": ret_code = gi.copySoftware(args[1], args[2]); break;
                     case "deleteSoftware": ret_code = gi.deleteSoftware(args[1]); break;
+                    case "installLessons": gi.installLessons(args[1], args[2]); break;
                     case "reportId": ret_code = reporter.reportId(args[1], args[2],args[3],args[4],args[5],args[6],args[7],args[8]); break;                    
                     case "reportInstall": ret_code = reporter.reportInstall(args[1]); break;
                     case "reportUninstall": ret_code = reporter.reportUninstall(args[1]); break;

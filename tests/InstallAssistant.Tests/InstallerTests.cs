@@ -43,6 +43,22 @@ public class InstallerTests
     }
 
     [Fact]
+    public void InstallLessonsReplacesOnlyLessons()
+    {
+        var dir = Cli.TempDir();
+        string src = Path.Combine(dir, "SRC"), tgt = Path.Combine(dir, "TGT");
+        Cli.Write(Path.Combine(src, "Lessons", "L1", "a.txt"), "lesson");
+        Cli.Write(Path.Combine(tgt, "Lessons", "Old", "stale.txt"), "stale");
+        Cli.Write(Path.Combine(tgt, "Bin", "keep.dll"), "keep");
+
+        Assert.Equal(0, Cli.Run("installLessons", src, tgt));
+
+        Assert.Equal("lesson", File.ReadAllText(Path.Combine(tgt, "Lessons", "L1", "a.txt")));
+        Assert.False(Directory.Exists(Path.Combine(tgt, "Lessons", "Old")));
+        Assert.Equal("keep", File.ReadAllText(Path.Combine(tgt, "Bin", "keep.dll")));
+    }
+
+    [Fact]
     public void MissingOrUnknownCommandOrTooFewArgumentsExitMinusOne()
     {
         Assert.Equal(255, Cli.Run());
