@@ -3,7 +3,7 @@
  * files, then wipes and recopies each top-level source subfolder, but keeps a protected-name
  * subfolder that the target already has. Deletion clears read-only flags before removing the tree,
  * and copies are made writable so a later update or removal can replace them. Errors inside the
- * delete helpers are swallowed.
+ * DirectoryInfo delete helper are swallowed; the path-based one lets them through.
  */
 using System;
 using System.Collections.Generic;
@@ -59,7 +59,7 @@ namespace InstallAssistant
             DirectoryInfo sourceDirctoryInfo = Directory.CreateDirectory(sourceDirctoryPath + "\\Lessons");
             
             // The old Lessons tree is removed first so files absent from the source do not
-            // survive. Copy errors after that are not caught here.
+            // survive. Delete and copy errors are not caught here.
             deleteDirectoryTree(targetDirctoryPath + "\\Lessons");
             DirectoryInfo targetDirctoryInfo = Directory.CreateDirectory(targetDirctoryPath + "\\Lessons");
             
@@ -82,18 +82,12 @@ namespace InstallAssistant
 
         public void deleteDirectoryTree(String targetDirctoryPath)
         {
-            try
-            {
-                // Creating the folder lets GetFiles run on a missing path. Deleting the files
-                // first, after making them writable, lets the recursive delete remove read-only
-                // content.
-                DirectoryInfo targetDirctoryInfo = Directory.CreateDirectory(targetDirctoryPath);
-                deleteDirectoryTreeFiles(targetDirctoryInfo);
-                Directory.Delete(targetDirctoryPath, true);
-            }
-            catch (Exception)
-            {
-            }
+            // Creating the folder lets GetFiles run on a missing path. Deleting the files
+            // first, after making them writable, lets the recursive delete remove read-only
+            // content. Errors reach the caller.
+            DirectoryInfo targetDirctoryInfo = Directory.CreateDirectory(targetDirctoryPath);
+            deleteDirectoryTreeFiles(targetDirctoryInfo);
+            Directory.Delete(targetDirctoryPath, true);
         }
         public void deleteDirectoryTree(DirectoryInfo targetDirctoryInfo)
         {

@@ -30,7 +30,7 @@ public class InstallerTests
     }
 
     [Fact]
-    public void DeleteSoftwareRemovesTreeWithReadOnlyFile()
+    public void DeleteSoftwareRemovesTreeWithReadOnlyFileAndReportsFailure()
     {
         var tgt = Path.Combine(Cli.TempDir(), "app");
         var locked = Path.Combine(tgt, "Bin", "locked.dll");
@@ -40,6 +40,12 @@ public class InstallerTests
         Assert.Equal(0, Cli.Run("deleteSoftware", tgt));
 
         Assert.False(Directory.Exists(tgt));
+
+        // A target that cannot be removed as a folder is reported, not passed as success.
+        var file = Path.Combine(Cli.TempDir(), "app.exe");
+        Cli.Write(file, "x");
+        Assert.Equal(255, Cli.Run("deleteSoftware", file));
+        Assert.True(File.Exists(file));
     }
 
     [Fact]
